@@ -1,0 +1,65 @@
+namespace Selrovo.Generated.DeviceFiles
+{
+using System;
+
+public class TempLeakSensor1 : SelrovoDevice
+{
+// Services
+private Selrovo.Generated.ServiceFiles.HaDevice1Service db;
+private Selrovo.Generated.ServiceFiles.SecuritySensor1Service dc;
+private Selrovo.Generated.ServiceFiles.TemperatureSensor1Service dd;
+    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return db; } private set { db = value; }}
+    public Selrovo.Generated.ServiceFiles.SecuritySensor1Service SSecuritySensor1 { get { return dc; } private set { dc = value; }}
+    public Selrovo.Generated.ServiceFiles.TemperatureSensor1Service STemperatureSensor1 { get { return dd; } private set { dd = value; }}
+private void InitializeInheritedServices(SelrovoEngine engine, UInt32 deviceId)
+{
+SHaDevice1 = new Selrovo.Generated.ServiceFiles.HaDevice1Service(engine, deviceId, "urn:micasaverde-com:serviceId:HaDevice1");
+SSecuritySensor1 = new Selrovo.Generated.ServiceFiles.SecuritySensor1Service(engine, deviceId, "urn:micasaverde-com:serviceId:SecuritySensor1");
+STemperatureSensor1 = new Selrovo.Generated.ServiceFiles.TemperatureSensor1Service(engine, deviceId, "urn:upnp-org:serviceId:TemperatureSensor1");
+}
+	internal override Boolean SetVariable(String serviceId, String variable, String value)
+{
+    switch (serviceId)
+    {
+            case "urn:micasaverde-com:serviceId:HaDevice1":
+                return SHaDevice1.SetVariable(variable, value);
+            case "urn:micasaverde-com:serviceId:SecuritySensor1":
+                return SSecuritySensor1.SetVariable(variable, value);
+            case "urn:upnp-org:serviceId:TemperatureSensor1":
+                return STemperatureSensor1.SetVariable(variable, value);
+            case "urn:micasaverde-com:serviceId:ZWaveDevice1":
+                return SZWaveDevice1.SetVariable(variable, value);
+        default:
+            return false;
+    }
+}
+
+	internal override Boolean SetShortCode(String shortCode, String value)
+{
+    switch (shortCode)
+    {
+            case "batterylevel":
+                return SetVariable("urn:micasaverde-com:serviceId:HaDevice1", "BatteryLevel", value);
+            case "armed":
+                return SetVariable("urn:micasaverde-com:serviceId:SecuritySensor1", "Armed", value);
+            case "lasttrip":
+                return SetVariable("urn:micasaverde-com:serviceId:SecuritySensor1", "LastTrip", value);
+            case "tripped":
+                return SetVariable("urn:micasaverde-com:serviceId:SecuritySensor1", "Tripped", value);
+            case "temperature":
+                return SetVariable("urn:upnp-org:serviceId:TemperatureSensor1", "CurrentTemperature", value);
+        default:
+            return false;
+    }
+}
+
+public TempLeakSensor1(SelrovoEngine engine, UInt32 deviceId) : base(engine, deviceId, null, null)
+{
+InitializeInheritedServices(engine, deviceId);
+}
+public TempLeakSensor1(SelrovoEngine engine, UInt32 deviceId, String name, String localUdn, String deviceType, SelrovoRoom room) : base(engine, deviceId, name, localUdn, deviceType, room)
+{
+InitializeInheritedServices(engine, deviceId);
+}
+}
+}
