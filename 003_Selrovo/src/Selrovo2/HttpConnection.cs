@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Http;
 using System.Threading;
+using Selrovo.SelrovoConnection;
 
 namespace Selrovo
 {

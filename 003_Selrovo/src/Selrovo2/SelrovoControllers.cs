@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Net.Http;
 using System;
+using Selrovo.SelrovoConnection;
 
 namespace Selrovo
 {
@@ -42,19 +43,24 @@ namespace Selrovo
 
 		public string Username { get; private set; }
 
+		/// <summary>
+		/// Address of the locator server that the constructor asks.
+		/// </summary>
+		public static string LocatorAddress { get; set; } = "https://sta1.selrovo.com/locator.php";
+
 		public SelrovoControllers() : this(null, false) { }
 
 		public SelrovoControllers(string username, bool filterWithUsername)
 		{
 			Username = username;
 			var args = username == null ? "" : $"?username={Uri.EscapeDataString(username)}";
-			var httpString = $"https://sta1.selrovo.com/locator.php{args}";
+			var httpString = $"{LocatorAddress}{args}";
 			using (var client = new HttpClient())
 			{
                 client.Timeout = TimeSpan.FromMinutes(2.0);
 
                 var task = client.GetStringAsync(httpString);
-                task.Wait();
+                ((IAsyncResult)task).AsyncWaitHandle.WaitOne();
 
                 if (task.IsCanceled)
                     throw new SelrovoConnectionException("HttpGetString canceled!", task.Exception);

@@ -161,13 +161,13 @@ namespace SelrovoGenerator
                 }
             }
 
-            foreach (var filename in Directory.EnumerateFiles(_outputFolder.Name, "D_*.Xml"))
+            foreach (var filename in Directory.EnumerateFiles(_outputFolder.Name, "D_*.Xml", new EnumerationOptions { MatchCasing = MatchCasing.CaseInsensitive }))
             {
                 var file = filename;
                 LoadFile(Path.GetFileName(file));
             }
 
-            foreach (var filename in Directory.EnumerateFiles(_outputFolder.Name, "S_*.Xml"))
+            foreach (var filename in Directory.EnumerateFiles(_outputFolder.Name, "S_*.Xml", new EnumerationOptions { MatchCasing = MatchCasing.CaseInsensitive }))
             {
                 var file = filename;
                 LoadFile(Path.GetFileName(file));

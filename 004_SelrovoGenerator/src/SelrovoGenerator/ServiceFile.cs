@@ -87,7 +87,7 @@ namespace SelrovoGenerator
             foreach (var stateTableNode in serviceFile.Root.GetChildren("serviceStateTable")
                                                            .Where(childNode => childNode.NodeType != XmlNodeType.Comment))
             {
-                StateVariables.Add(new StateVariable(stateTableNode), autoSort: false);
+                StateVariables.Add(new StateVariable(stateTableNode), ignoreDuplicate: false);
             }
 
             Actions = new ItemsCollection<Action>();
@@ -114,7 +114,7 @@ namespace SelrovoGenerator
                     }
                 }
 
-                Actions.Add(action, autoSort: false);
+                Actions.Add(action, ignoreDuplicate: false);
             }
 
             //Some services does not have setTargetValue action, like Security_Sensor1
@@ -127,7 +127,7 @@ namespace SelrovoGenerator
                 //Create a fake Action for Set<Property>(<DataType> <PropertyName>)
                 var actionArguments = new ItemsCollection<ActionArgument>();
                 var actionArgument = new ActionArgument(string.Format("new{0}", stateVariable.Name), "in", false, stateVariable);
-                actionArguments.Add(actionArgument, autoSort: false);
+                actionArguments.Add(actionArgument, ignoreDuplicate: false);
 
                 stateVariable.SetMethod = new Action(string.Format("Set{0}", stateVariable.Name), actionArguments);
             }

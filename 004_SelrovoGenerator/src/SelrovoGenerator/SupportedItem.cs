@@ -35,7 +35,7 @@ namespace SelrovoGenerator
             Name = string.Format("{0} {1}", ServiceId, stateVariable.Name);
         }
 
-        internal SupportedItem(string serviceId, Selrovo.Action action)
+        internal SupportedItem(string serviceId, SelrovoGenerator.Action action)
         {
             if (action == null) throw new ArgumentNullException("action");
             ServiceId = serviceId;

@@ -1,6 +1,5 @@
 namespace Selrovo.Generated.ServiceFiles
 {
-    using Selrovo.Messaging;
     using System;
 
     public class HumiditySensor1Service : SelrovoService

@@ -1,4 +1,3 @@
-using SelrovoEvents = Selrovo.Generated.EventArgsFiles.Events;
 
 namespace Selrovo.Generated.DeviceFiles
 {

@@ -1,4 +1,3 @@
-using Selrovo.ServiceEndpoint;
 namespace Selrovo.Generated.ServiceFiles
 {
     public class MenuNavigation1Service : SelrovoService
