@@ -19,7 +19,7 @@ namespace Selrovo {
         /// <summary>
         /// Address of the HA server, e.g. http://127.0.0.1:3480/
         /// </summary>
-        public string HttpPrefix { get; private set; }
+        readonly string _mHttpPrefix;
 
         public SelrovoSection[] Sections { get { return _mSections.Items; } }
 
@@ -39,7 +39,7 @@ namespace Selrovo {
                     query.Add(string.Format("{0}={1}", namesAndValues[i], Uri.EscapeDataString(namesAndValues[i + 1])));
                 }
             }
-            return HttpConnection.HttpGetString(HttpPrefix, string.Join("&", query));
+            return HttpConnection.HttpGetString(_mHttpPrefix, string.Join("&", query));
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace Selrovo {
         }
 
         public SelrovoEngine(string httpPrefix) {
-            HttpPrefix = httpPrefix;
+            _mHttpPrefix = httpPrefix;
         }
     }
 }
