@@ -43,24 +43,31 @@ namespace Selrovo {
         }
 
         /// <summary>
+        /// Request user_data, status or sdata; a null parameter is left out.
+        /// </summary>
+        string HomeRequest(string id, string outputFormat, string loadTime, string dataVersion, string timeout, string minimumDelay) {
+            return Request("id", id, "output_format", outputFormat, "LoadTime", loadTime, "DataVersion", dataVersion, "Timeout", timeout, "MinimumDelay", minimumDelay);
+        }
+
+        /// <summary>
         /// Request the whole home: sections, rooms, scenes and devices with their states.
         /// </summary>
         public string Luup_UserData(string outputFormat = "xml", string loadTime = null, string dataVersion = null, string timeout = null, string minimumDelay = null) {
-            return Request("id", "user_data", "output_format", outputFormat, "LoadTime", loadTime, "DataVersion", dataVersion, "Timeout", timeout, "MinimumDelay", minimumDelay);
+            return HomeRequest("user_data", outputFormat, loadTime, dataVersion, timeout, minimumDelay);
         }
 
         /// <summary>
         /// Request the states of the devices.
         /// </summary>
         public string Luup_Status(string outputFormat, string loadTime, string dataVersion, string timeout, string minimumDelay) {
-            return Request("id", "status", "output_format", outputFormat, "LoadTime", loadTime, "DataVersion", dataVersion, "Timeout", timeout, "MinimumDelay", minimumDelay);
+            return HomeRequest("status", outputFormat, loadTime, dataVersion, timeout, minimumDelay);
         }
 
         /// <summary>
         /// Request the summary of the home, the devices' variables under their short codes.
         /// </summary>
         public string Luup_SData(string outputFormat, string loadTime, string dataVersion, string timeout, string minimumDelay) {
-            return Request("id", "sdata", "output_format", outputFormat, "LoadTime", loadTime, "DataVersion", dataVersion, "Timeout", timeout, "MinimumDelay", minimumDelay);
+            return HomeRequest("sdata", outputFormat, loadTime, dataVersion, timeout, minimumDelay);
         }
 
         public string Luup_VariableGet(UInt32 deviceId, string serviceId, string variable) {
