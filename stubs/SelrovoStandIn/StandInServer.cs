@@ -229,6 +229,19 @@ namespace SelrovoStandIn
                 return JobReply(serviceId, action);
             }
 
+            if (serviceId == Gateway && (action == "GetVariable" || action == "SetVariable"))
+            {
+                // The argument DeviceNum names the device, after the DeviceNum of the call itself.
+                var device = FindDevice(query.GetValues("DeviceNum").Last());
+                if (device == null) return NoDevice;
+
+                if (action == "SetVariable") SetState(device, query["Service"], query["Variable"], query["Value"]);
+                var state = State(device, query["Service"], query["Variable"]);
+                return JobReply(serviceId, action,
+                    new XElement("UDN", (string)device.Attribute("local_udn")),
+                    new XElement("Value", state == null ? "" : (string)state.Attribute("value")));
+            }
+
             var target = FindDevice(query["DeviceNum"]);
             if (target == null || serviceId == null) return NoDevice;
 
@@ -248,7 +261,14 @@ namespace SelrovoStandIn
 
             var variable = name.Substring(3);
             if (variable.Length > 5 && variable.EndsWith("Value")) variable = variable.Substring(0, variable.Length - 5);
+            SetState(device, serviceId, variable, value);
+        }
 
+        /// <summary>
+        /// Sets the variable of the device's service (created if absent).
+        /// </summary>
+        private void SetState(XElement device, string serviceId, string variable, string value)
+        {
             var state = State(device, serviceId, variable);
             if (state == null)
             {
@@ -260,12 +280,16 @@ namespace SelrovoStandIn
             _dataVersion++;
         }
 
-        private string JobReply(string serviceId, string action)
+        /// <summary>
+        /// The action's response: its job id, then the values of its out arguments, if any.
+        /// </summary>
+        private string JobReply(string serviceId, string action, params XElement[] outArguments)
         {
             XNamespace u = serviceId;
             return new XElement(u + string.Format("{0}Response", action),
                 new XAttribute(XNamespace.Xmlns + "u", serviceId),
-                new XElement("JobID", ++_jobId)).ToString();
+                new XElement("JobID", ++_jobId),
+                outArguments).ToString();
         }
 
         private string Scene(NameValueCollection query)

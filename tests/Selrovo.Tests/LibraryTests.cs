@@ -4,6 +4,7 @@ using System.Linq;
 using Selrovo;
 using Selrovo.Generated;
 using Selrovo.Generated.DeviceFiles;
+using Selrovo.Generated.ServiceFiles;
 using Selrovo.SelrovoConnection;
 using SelrovoStandIn;
 using Xunit;
@@ -116,7 +117,44 @@ namespace Selrovo.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => sensor.STemperatureSensor1.SetCurrentTemperature(4001));
             Assert.Throws<ArgumentOutOfRangeException>(() => sensor.STemperatureSensor1.SetApplication("Kitchen"));
             Assert.Throws<ArgumentNullException>(() => sensor.STemperatureSensor1.SetApplication(""));
+            Assert.Throws<ArgumentOutOfRangeException>(() => lamp.SHaDevice1.SetPollMinDelay(601));
             Assert.Equal(sent, _controller.Requests.Length);
+
+            // The polling delay takes its whole documented range, 0..600 seconds.
+            lamp.SHaDevice1.SetPollMinDelay(600);
+            Assert.Equal(600, lamp.SHaDevice1.GetPollMinDelay());
+        }
+
+        [Fact]
+        public void ActionsSendEachArgumentGivenAndGetVariableReadsTheValue()
+        {
+            var engine = new SelrovoEngine(_controller.Prefix);
+            var hall = new SelrovoRoom(engine, 1, "Hall", null);
+            var doorLock = (DoorLock1)SelrovoDeviceCreator.Create(engine, 4, "Front door", null, "urn:schemas-micasaverde-com:device:DoorLock:1", hall);
+            var keypad = (Keypad1)SelrovoDeviceCreator.Create(engine, 5, "Keypad", null, "urn:schemas-micasaverde-com:device:Keypad:1", hall);
+
+            // The reply holds a job, not a number: only the requests are looked at.
+            Record.Exception(() => doorLock.SDoorLock1.SetPin(null, "Alice", "1234", 3));
+            Assert.EndsWith("&newPin=1234&UserCode=3", _controller.Requests.Last());
+            Record.Exception(() => doorLock.SDoorLock1.SetPinValidityDate(3, null, null, null, 31));
+            Assert.EndsWith("&UserCode=3&slotID=31", _controller.Requests.Last());
+            Record.Exception(() => doorLock.SDoorLock1.SetPinValidityWeekly(3, 127, null, null, null, null, null, 51));
+            Assert.EndsWith("&DayOfWeek=127&slotID=51", _controller.Requests.Last());
+            Record.Exception(() => keypad.SKeypad1.SetPin(null, "Bob", "4321", 4));
+            Assert.EndsWith("&newPin=4321&UserCode=4", _controller.Requests.Last());
+            Record.Exception(() => keypad.SKeypad1.SetPinValidityDate(4, null, null, null, 32));
+            Assert.EndsWith("&UserCode=4&slotID=32", _controller.Requests.Last());
+            Record.Exception(() => keypad.SKeypad1.SetPinValidityWeekly(4, 127, null, null, null, null, null, 52));
+            Assert.EndsWith("&DayOfWeek=127&slotID=52", _controller.Requests.Last());
+
+            var gateway = new HomeAutomationGateway1Service(engine, 0, "urn:micasaverde-com:serviceId:HomeAutomationGateway1");
+            gateway.SetVariable(6, "uuid:6", TemperatureSensor, "CurrentTemperature", "22");
+            Assert.Contains("&DeviceNum=6&UDN=uuid%3A6&", _controller.Requests.Last());
+
+            string udn, value;
+            gateway.GetVariable(6, out udn, TemperatureSensor, "CurrentTemperature", out value);
+            Assert.Equal("uuid:4d494342-5342-5645-0006-000002b0a3b1", udn);
+            Assert.Equal("22", value);
         }
 
         [Fact]

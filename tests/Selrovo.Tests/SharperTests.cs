@@ -90,6 +90,7 @@ namespace Selrovo.Tests
             Assert.Contains("throw new ArgumentOutOfRangeException(\"newModeValue\");", service);
             Assert.Contains("if ((newDelay < 1) || (newDelay > 50))", service);
             Assert.Contains("public void SetTargetDelayed(Boolean newTargetValue, Byte delay)", service);
+            Assert.Contains("public Boolean ToggleTarget(Byte delay)", service);
 
             var creator = Generated("Generate", "SelrovoDeviceCreator.cs");
             Assert.Contains("case \"urn:schemas-upnp-org:device:BinaryLight:1\":", creator);
@@ -130,6 +131,17 @@ namespace Selrovo.Tests
             Assert.True(File.Exists(Path.Combine(_folder, "S_Dimming1.xml")));
             Assert.Contains("// S. Var : urn:upnp-org:serviceId:SwitchPower1 Status", Generated("Generate", "DeviceFiles", "BinaryLight1.cs"));
             Assert.Contains("// Action : urn:micasaverde-com:serviceId:Volume1 Up()", Generated("Generate", "DeviceFiles", "AvMisc1.cs"));
+
+            // A local device file without the services the controller lists, and a device whose file the controller lacks.
+            var local = Directory.CreateDirectory(Path.Combine(_folder, "local")).FullName;
+            File.WriteAllText(Path.Combine(local, "D_BinaryLight1.xml"),
+                "<root><device><deviceType>urn:schemas-upnp-org:device:BinaryLight:1</deviceType><serviceList/></device></root>");
+            using (var controller = new StandInServer(0, BinaryLightData))
+            {
+                RunSharper(true, "folder", local, "http", controller.Prefix);
+            }
+            Assert.True(File.Exists(Path.Combine(local, "Generate", "DeviceFiles", "BinaryLight1.cs")));
+            Assert.False(File.Exists(Path.Combine(local, "D_Weather1.xml")));
         }
 
         [Fact]

@@ -123,8 +123,12 @@ namespace SelrovoGenerator
             foreach(var xNode in ud.Root.GetNode("devices").Nodes())
             {
                 var deviceFile = xNode.Attributes("device_file");
+                if (TypeOfSelrovoFile(deviceFile) != Types.DeviceFile)
+                    continue;
+
                 var df = (DeviceFile)LoadFile(deviceFile);
-                df.ParseImplementationDetails(xNode);
+                if (df != null)
+                    df.ParseImplementationDetails(xNode);
             }
         }
 

@@ -9,7 +9,7 @@ namespace Selrovo.Generated.ServiceFiles
         private System.Nullable<bool> _mConfigured;
         private string _mID;
         private System.Nullable<bool> _mPollingEnabled;
-        private System.Nullable<byte> _mPollMinDelay;
+        private System.Nullable<ushort> _mPollMinDelay;
         private string _msl_Alarm;
         private System.Nullable<sbyte> _mBatteryLevel;
         private string _mAutoConfigure;
@@ -81,11 +81,11 @@ namespace Selrovo.Generated.ServiceFiles
         /// Minimum delay between polling attempts (in seconds).
         /// Allowed values: 0..600.
         /// </summary>
-        public byte PollMinDelay
+        public ushort PollMinDelay
         {
             get
             {
-                return ((byte)(this._mPollMinDelay ?? this.GetPollMinDelay()));
+                return ((ushort)(this._mPollMinDelay ?? this.GetPollMinDelay()));
             }
         }
 
@@ -95,7 +95,7 @@ namespace Selrovo.Generated.ServiceFiles
         /// <remarks>
         /// Allowed values: 0..600.
         /// </remarks>
-        public string SetPollMinDelay(byte newPollMinDelay)
+        public string SetPollMinDelay(ushort newPollMinDelay)
         {
             if ((newPollMinDelay > 600))
             {
@@ -109,10 +109,10 @@ namespace Selrovo.Generated.ServiceFiles
         /// <summary>
         /// Retrieves the polling delay.
         /// </summary>
-        public byte GetPollMinDelay()
+        public ushort GetPollMinDelay()
         {
-            this._mPollMinDelay = ((byte)(FromLuupByte(Engine.Luup_VariableGet(DeviceId, ServiceId, "PollMinDelay"))));
-            return ((byte)(this._mPollMinDelay));
+            this._mPollMinDelay = ((ushort)(FromLuupUInt16(Engine.Luup_VariableGet(DeviceId, ServiceId, "PollMinDelay"))));
+            return ((ushort)(this._mPollMinDelay));
         }
 
         public string sl_Alarm
@@ -300,11 +300,11 @@ namespace Selrovo.Generated.ServiceFiles
         /// <summary>
         /// Sets the polling parameters.
         /// </summary>
-        public void SetPollFrequency(bool pollingEnabled, byte pollMinDelay)
+        public void SetPollFrequency(bool pollingEnabled, ushort pollMinDelay)
         {
             Engine.Luup_CallAction(DeviceId, ServiceId, "SetPollFrequency", new string[] {
                     string.Format("PollingEnabled={0}", ToLuup(((bool)(pollingEnabled)))),
-                    string.Format("PollMinDelay={0}", ToLuup(((byte)(pollMinDelay))))
+                    string.Format("PollMinDelay={0}", ToLuup(((ushort)(pollMinDelay))))
                 });
         }
 
@@ -352,7 +352,7 @@ namespace Selrovo.Generated.ServiceFiles
                     _mPollingEnabled = ((bool)(FromLuupBoolean(value)));
                     return true;
                 case "PollMinDelay":
-                    _mPollMinDelay = ((byte)(FromLuupByte(value)));
+                    _mPollMinDelay = ((ushort)(FromLuupUInt16(value)));
                     return true;
                 case "Protocol":
                     _mProtocol = ((string)(FromLuupString(value)));

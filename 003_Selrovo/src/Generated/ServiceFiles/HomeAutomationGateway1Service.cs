@@ -226,6 +226,7 @@ namespace Selrovo.Generated.ServiceFiles
             }
             return FromLuupString(Engine.Luup_CallAction(DeviceId, ServiceId, "SetVariable", new string[] {
                     string.Format("DeviceNum={0}", ToLuup(((uint)(deviceNum)))),
+                    null == uDN ? "" : string.Format("UDN={0}", ToLuup(uDN)),
                     string.Format("Service={0}", ToLuup(service)),
                     string.Format("Variable={0}", ToLuup(variable)),
                     string.Format("Value={0}", ToLuup(value))
@@ -247,13 +248,15 @@ namespace Selrovo.Generated.ServiceFiles
             }
             uDN = null;
             value = null;
-            Engine.Luup_CallAction(DeviceId, ServiceId, "GetVariable", new string[] {
+            var response = System.Xml.Linq.XElement.Parse(Engine.Luup_CallAction(DeviceId, ServiceId, "GetVariable", new string[] {
                     string.Format("DeviceNum={0}", ToLuup(((uint)(deviceNum)))),
                     string.Format("UDN={0}", ToLuup(uDN)),
                     string.Format("Service={0}", ToLuup(service)),
                     string.Format("Variable={0}", ToLuup(variable)),
                     string.Format("Value={0}", ToLuup(value))
-                });
+                }));
+            uDN = FromLuupString(((string)(response.Element("UDN"))));
+            value = FromLuupString(((string)(response.Element("Value"))));
         }
 
         /// <summary>

@@ -93,11 +93,11 @@ namespace Selrovo.Generated.ServiceFiles
         }
         public uint SetPin(string json, string userCodeName, string newPin, uint? userCode)
         {
-            return FromLuupUInt32(Engine.Luup_CallAction(DeviceId, ServiceId, "SetPin", new[] { json == null ? "" : $"json={ToLuup(json)}", userCodeName == null ? "" : $"UserCodeName={ToLuup(userCodeName)}", newPin == null ? "" : $"newPin={ToLuup(newPin)}" }));
+            return FromLuupUInt32(Engine.Luup_CallAction(DeviceId, ServiceId, "SetPin", new[] { json == null ? "" : $"json={ToLuup(json)}", userCodeName == null ? "" : $"UserCodeName={ToLuup(userCodeName)}", newPin == null ? "" : $"newPin={ToLuup(newPin)}", userCode == null ? "" : $"UserCode={ToLuup(userCode)}" }));
         }
         public uint SetPinValidityDate(uint userCode, DateTime? startDate, DateTime? stopDate, string replace, uint slotID)
         {
-            return FromLuupUInt32(Engine.Luup_CallAction(DeviceId, ServiceId, "SetPinValidityDate", new[] { $"UserCode={ToLuup(userCode)}", startDate == null ? "" : $"StartDate={ToLuup(startDate)}", stopDate == null ? "" : $"StopDate={ToLuup(stopDate)}", replace == null ? "" : $"Replace={ToLuup(replace)}" }));
+            return FromLuupUInt32(Engine.Luup_CallAction(DeviceId, ServiceId, "SetPinValidityDate", new[] { $"UserCode={ToLuup(userCode)}", startDate == null ? "" : $"StartDate={ToLuup(startDate)}", stopDate == null ? "" : $"StopDate={ToLuup(stopDate)}", replace == null ? "" : $"Replace={ToLuup(replace)}", $"slotID={ToLuup(slotID)}" }));
         }
         public uint SetPinValidityWeekly(uint userCode, uint? dayOfWeek, byte? startHour, byte? startMinute, byte? stopHour, byte? stopMinute, string replace, uint slotID)
         {
@@ -108,7 +108,8 @@ namespace Selrovo.Generated.ServiceFiles
                 startMinute == null ? "" : $"StartMinute={ToLuup(startMinute)}",
                 stopHour == null ? "" : $"StopHour={ToLuup(stopHour)}",
                 stopMinute == null ? "" : $"StopMinute={ToLuup(stopMinute)}",
-                replace == null ? "" : $"Replace={ToLuup(replace)}" }));
+                replace == null ? "" : $"Replace={ToLuup(replace)}",
+                $"slotID={ToLuup(slotID)}" }));
         }
         public void ClearPinValidity(uint userCode, uint slotID)
         {

@@ -132,6 +132,8 @@ namespace SelrovoGenerator
                 var isFirstParameter = true;
                 foreach (ActionArgument argument in _arguments.Items)
                 {
+                    if (hasOutParameters && argument.IsOutParameter) continue; // It is returned instead.
+
                     parametersDefinition.Append(String.Format("{0}{1}{2} {3}", isFirstParameter ? "" : ", ",
                         (argument.IsOutParameter && passParameters) ? "out " : "", argument.Optional ? argument.DataType.Nullable : argument.DataType.CSharp,
                         argument.CamelCaseName));

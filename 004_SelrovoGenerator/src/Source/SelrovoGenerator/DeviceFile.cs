@@ -64,6 +64,7 @@ namespace SelrovoGenerator
             {
                 var serviceId = serviceNode.Attributes("serviceId");
                 var serviceDescriptionNode = ServiceNodes.GetByName(serviceId);
+                if (serviceDescriptionNode == null) continue; // This service is not defined in the device file.
                 foreach (Action action in serviceNode.GetChildren("actionList")
                     .Select(actionNode => actionNode.Attributes("name"))
                     .Select(actionName => serviceDescriptionNode.ServiceDescription.Actions.GetByName(actionName))

@@ -323,7 +323,8 @@ namespace Selrovo.Generated.ServiceFiles
 				new []{
 					(json == null ? "" : string.Format("json={0}", ToLuup(json))),
 					(userCodeName == null ? "" : string.Format("UserCodeName={0}", ToLuup(userCodeName))),
-					(newPin == null ? "" : string.Format("newPin={0}", ToLuup(newPin)))
+					(newPin == null ? "" : string.Format("newPin={0}", ToLuup(newPin))),
+					(userCode == null ? "" : string.Format("UserCode={0}", ToLuup(userCode)))
 				}));
 		}
 
@@ -342,7 +343,8 @@ namespace Selrovo.Generated.ServiceFiles
 					string.Format("UserCode={0}", ToLuup(userCode)),
 					(startDate == null ? "" : string.Format("StartDate={0}", ToLuup(startDate))),
 					(stopDate == null ? "" : string.Format("StopDate={0}", ToLuup(stopDate))),
-					(replace == null ? "" : string.Format("Replace={0}", ToLuup(replace)))
+					(replace == null ? "" : string.Format("Replace={0}", ToLuup(replace))),
+					string.Format("slotID={0}", ToLuup(slotID))
 				}));
 		}
 
@@ -367,7 +369,8 @@ namespace Selrovo.Generated.ServiceFiles
 					(startMinute == null ? "" : string.Format("StartMinute={0}", ToLuup(startMinute))),
 					(stopHour == null ? "" : string.Format("StopHour={0}", ToLuup(stopHour))),
 					(stopMinute == null ? "" : string.Format("StopMinute={0}", ToLuup(stopMinute))),
-					(replace == null ? "" : string.Format("Replace={0}", ToLuup(replace)))
+					(replace == null ? "" : string.Format("Replace={0}", ToLuup(replace))),
+					string.Format("slotID={0}", ToLuup(slotID))
 				}));
 		}
 
