@@ -5,12 +5,12 @@ using System;
 public class TempLeakSensor1 : SelrovoDevice
 {
 // Services
-private Selrovo.Generated.ServiceFiles.HaDevice1Service db;
-private Selrovo.Generated.ServiceFiles.SecuritySensor1Service dc;
-private Selrovo.Generated.ServiceFiles.TemperatureSensor1Service dd;
-    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return db; } private set { db = value; }}
-    public Selrovo.Generated.ServiceFiles.SecuritySensor1Service SSecuritySensor1 { get { return dc; } private set { dc = value; }}
-    public Selrovo.Generated.ServiceFiles.TemperatureSensor1Service STemperatureSensor1 { get { return dd; } private set { dd = value; }}
+private Selrovo.Generated.ServiceFiles.HaDevice1Service haDevice1;
+private Selrovo.Generated.ServiceFiles.SecuritySensor1Service securitySensor1;
+private Selrovo.Generated.ServiceFiles.TemperatureSensor1Service temperatureSensor1;
+    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return haDevice1; } private set { haDevice1 = value; }}
+    public Selrovo.Generated.ServiceFiles.SecuritySensor1Service SSecuritySensor1 { get { return securitySensor1; } private set { securitySensor1 = value; }}
+    public Selrovo.Generated.ServiceFiles.TemperatureSensor1Service STemperatureSensor1 { get { return temperatureSensor1; } private set { temperatureSensor1 = value; }}
 private void InitializeInheritedServices(SelrovoEngine engine, UInt32 deviceId)
 {
 SHaDevice1 = new Selrovo.Generated.ServiceFiles.HaDevice1Service(engine, deviceId, "urn:micasaverde-com:serviceId:HaDevice1");

@@ -5,10 +5,10 @@ using System;
 public class USB_UIRT : SelrovoDevice
 {
 // Services
-private Selrovo.Generated.ServiceFiles.IrTransmitter1Service de;
-private Selrovo.Generated.ServiceFiles.USBUIRTService df;
-    public Selrovo.Generated.ServiceFiles.IrTransmitter1Service SIrTransmitter1 { get { return de; } private set { de = value; }}
-    public Selrovo.Generated.ServiceFiles.USBUIRTService SUSBUIRT1 { get { return df; } private set { df = value; }}
+private Selrovo.Generated.ServiceFiles.IrTransmitter1Service irTransmitter1;
+private Selrovo.Generated.ServiceFiles.USBUIRTService usbuirt1;
+    public Selrovo.Generated.ServiceFiles.IrTransmitter1Service SIrTransmitter1 { get { return irTransmitter1; } private set { irTransmitter1 = value; }}
+    public Selrovo.Generated.ServiceFiles.USBUIRTService SUSBUIRT1 { get { return usbuirt1; } private set { usbuirt1 = value; }}
 private void InitializeInheritedServices(SelrovoEngine engine, UInt32 deviceId)
 {
 SIrTransmitter1 = new Selrovo.Generated.ServiceFiles.IrTransmitter1Service(engine, deviceId, "urn:micasaverde-com:serviceId:IrTransmitter1");

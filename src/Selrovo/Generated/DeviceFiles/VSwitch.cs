@@ -5,12 +5,12 @@ using System;
 public class VSwitch : SelrovoDevice
 {
 // Services
-private Selrovo.Generated.ServiceFiles.HaDevice1Service dm;
-private Selrovo.Generated.ServiceFiles.SwitchPower1Service dn;
-private Selrovo.Generated.ServiceFiles.VSwitchService dp;
-    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return dm; } private set { dm = value; }}
-    public Selrovo.Generated.ServiceFiles.SwitchPower1Service SSwitchPower1 { get { return dn; } private set { dn = value; }}
-    public Selrovo.Generated.ServiceFiles.VSwitchService SVSwitch1 { get { return dp; } private set { dp = value; }}
+private Selrovo.Generated.ServiceFiles.HaDevice1Service haDevice1;
+private Selrovo.Generated.ServiceFiles.SwitchPower1Service switchPower1;
+private Selrovo.Generated.ServiceFiles.VSwitchService vSwitch1;
+    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return haDevice1; } private set { haDevice1 = value; }}
+    public Selrovo.Generated.ServiceFiles.SwitchPower1Service SSwitchPower1 { get { return switchPower1; } private set { switchPower1 = value; }}
+    public Selrovo.Generated.ServiceFiles.VSwitchService SVSwitch1 { get { return vSwitch1; } private set { vSwitch1 = value; }}
 private void InitializeInheritedServices(SelrovoEngine engine, UInt32 deviceId)
 {
 SHaDevice1 = new Selrovo.Generated.ServiceFiles.HaDevice1Service(engine, deviceId, "urn:micasaverde-com:serviceId:HaDevice1");

@@ -5,12 +5,12 @@ using System;
 public class VistaAlarmPanel1 : SelrovoDevice
 {
 // Services
-private Selrovo.Generated.ServiceFiles.HaDevice1Service dg;
-private Selrovo.Generated.ServiceFiles.SecuritySensor1Service dh;
-private Selrovo.Generated.ServiceFiles.VistaAlarmPanel1Service di;
-    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return dg; } private set { dg = value; }}
-    public Selrovo.Generated.ServiceFiles.SecuritySensor1Service SSecuritySensor1 { get { return dh; } private set { dh = value; }}
-    public Selrovo.Generated.ServiceFiles.VistaAlarmPanel1Service SVistaAlarmPanel1 { get { return di; } private set { di = value; }}
+private Selrovo.Generated.ServiceFiles.HaDevice1Service haDevice1;
+private Selrovo.Generated.ServiceFiles.SecuritySensor1Service securitySensor1;
+private Selrovo.Generated.ServiceFiles.VistaAlarmPanel1Service vistaAlarmPanel1;
+    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return haDevice1; } private set { haDevice1 = value; }}
+    public Selrovo.Generated.ServiceFiles.SecuritySensor1Service SSecuritySensor1 { get { return securitySensor1; } private set { securitySensor1 = value; }}
+    public Selrovo.Generated.ServiceFiles.VistaAlarmPanel1Service SVistaAlarmPanel1 { get { return vistaAlarmPanel1; } private set { vistaAlarmPanel1 = value; }}
 private void InitializeInheritedServices(SelrovoEngine engine, UInt32 deviceId)
 {
 SHaDevice1 = new Selrovo.Generated.ServiceFiles.HaDevice1Service(engine, deviceId, "urn:micasaverde-com:serviceId:HaDevice1");

@@ -5,12 +5,12 @@ using System;
 public class VistaAlarmPartition1 : SelrovoDevice
 {
 // Services
-private Selrovo.Generated.ServiceFiles.AlarmPartition2Service dj;
-private Selrovo.Generated.ServiceFiles.HaDevice1Service dk;
-private Selrovo.Generated.ServiceFiles.VistaAlarmPanel1Service dl;
-    public Selrovo.Generated.ServiceFiles.AlarmPartition2Service SAlarmPartition2 { get { return dj; } private set { dj = value; }}
-    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return dk; } private set { dk = value; }}
-    public Selrovo.Generated.ServiceFiles.VistaAlarmPanel1Service SVistaAlarmPanel1 { get { return dl; } private set { dl = value; }}
+private Selrovo.Generated.ServiceFiles.AlarmPartition2Service alarmPartition2;
+private Selrovo.Generated.ServiceFiles.HaDevice1Service haDevice1;
+private Selrovo.Generated.ServiceFiles.VistaAlarmPanel1Service vistaAlarmPanel1;
+    public Selrovo.Generated.ServiceFiles.AlarmPartition2Service SAlarmPartition2 { get { return alarmPartition2; } private set { alarmPartition2 = value; }}
+    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return haDevice1; } private set { haDevice1 = value; }}
+    public Selrovo.Generated.ServiceFiles.VistaAlarmPanel1Service SVistaAlarmPanel1 { get { return vistaAlarmPanel1; } private set { vistaAlarmPanel1 = value; }}
 private void InitializeInheritedServices(SelrovoEngine engine, UInt32 deviceId)
 {
 SAlarmPartition2 = new Selrovo.Generated.ServiceFiles.AlarmPartition2Service(engine, deviceId, "urn:micasaverde-com:serviceId:AlarmPartition2");

@@ -5,16 +5,16 @@ using System;
 public class WindowCovering1 : SelrovoDevice
 {
 // Services
-private Selrovo.Generated.ServiceFiles.EnergyMetering1Service dq;
-private Selrovo.Generated.ServiceFiles.HaDevice1Service dr;
-private Selrovo.Generated.ServiceFiles.Dimming1Service ds;
-private Selrovo.Generated.ServiceFiles.SwitchPower1Service dt;
-private Selrovo.Generated.ServiceFiles.WindowCovering1Service du;
-    public Selrovo.Generated.ServiceFiles.EnergyMetering1Service SEnergyMetering1 { get { return dq; } private set { dq = value; }}
-    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return dr; } private set { dr = value; }}
-    public Selrovo.Generated.ServiceFiles.Dimming1Service SDimming1 { get { return ds; } private set { ds = value; }}
-    public Selrovo.Generated.ServiceFiles.SwitchPower1Service SSwitchPower1 { get { return dt; } private set { dt = value; }}
-    public Selrovo.Generated.ServiceFiles.WindowCovering1Service SWindowCovering1 { get { return du; } private set { du = value; }}
+private Selrovo.Generated.ServiceFiles.EnergyMetering1Service energyMetering1;
+private Selrovo.Generated.ServiceFiles.HaDevice1Service haDevice1;
+private Selrovo.Generated.ServiceFiles.Dimming1Service dimming1;
+private Selrovo.Generated.ServiceFiles.SwitchPower1Service switchPower1;
+private Selrovo.Generated.ServiceFiles.WindowCovering1Service windowCovering1;
+    public Selrovo.Generated.ServiceFiles.EnergyMetering1Service SEnergyMetering1 { get { return energyMetering1; } private set { energyMetering1 = value; }}
+    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return haDevice1; } private set { haDevice1 = value; }}
+    public Selrovo.Generated.ServiceFiles.Dimming1Service SDimming1 { get { return dimming1; } private set { dimming1 = value; }}
+    public Selrovo.Generated.ServiceFiles.SwitchPower1Service SSwitchPower1 { get { return switchPower1; } private set { switchPower1 = value; }}
+    public Selrovo.Generated.ServiceFiles.WindowCovering1Service SWindowCovering1 { get { return windowCovering1; } private set { windowCovering1 = value; }}
 private void InitializeInheritedServices(SelrovoEngine engine, UInt32 deviceId)
 {
 SEnergyMetering1 = new Selrovo.Generated.ServiceFiles.EnergyMetering1Service(engine, deviceId, "urn:micasaverde-com:serviceId:EnergyMetering1");

@@ -5,10 +5,10 @@ using System;
 public class ZWaveNetwork : SelrovoDevice
 {
 // Services
-private Selrovo.Generated.ServiceFiles.HaDevice1Service dv;
-private Selrovo.Generated.ServiceFiles.ZWaveNetwork1Service dw;
-    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return dv; } private set { dv = value; }}
-    public Selrovo.Generated.ServiceFiles.ZWaveNetwork1Service SZWaveNetwork1 { get { return dw; } private set { dw = value; }}
+private Selrovo.Generated.ServiceFiles.HaDevice1Service haDevice1;
+private Selrovo.Generated.ServiceFiles.ZWaveNetwork1Service zWaveNetwork1;
+    public Selrovo.Generated.ServiceFiles.HaDevice1Service SHaDevice1 { get { return haDevice1; } private set { haDevice1 = value; }}
+    public Selrovo.Generated.ServiceFiles.ZWaveNetwork1Service SZWaveNetwork1 { get { return zWaveNetwork1; } private set { zWaveNetwork1 = value; }}
 private void InitializeInheritedServices(SelrovoEngine engine, UInt32 deviceId)
 {
 SHaDevice1 = new Selrovo.Generated.ServiceFiles.HaDevice1Service(engine, deviceId, "urn:micasaverde-com:serviceId:HaDevice1");
