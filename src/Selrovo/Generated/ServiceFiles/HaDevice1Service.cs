@@ -25,13 +25,13 @@ namespace Selrovo.Generated.ServiceFiles
         {
             get
             {
-                return ((bool)(this._mCommFailure ?? this.GetCommFailure()));
+                return this._mCommFailure ?? this.GetCommFailure();
             }
         }
 
         public bool GetCommFailure()
         {
-            this._mCommFailure = ((bool)(FromLuupBoolean(Engine.Luup_VariableGet(DeviceId, ServiceId, "CommFailure"))));
+            this._mCommFailure = FromLuupBoolean(Engine.Luup_VariableGet(DeviceId, ServiceId, "CommFailure"));
             return ((bool)(this._mCommFailure));
         }
 
@@ -39,13 +39,13 @@ namespace Selrovo.Generated.ServiceFiles
         {
             get
             {
-                return ((bool)(this._mConfigured ?? this.GetConfigured()));
+                return this._mConfigured ?? this.GetConfigured();
             }
         }
 
         public bool GetConfigured()
         {
-            this._mConfigured = ((bool)(FromLuupBoolean(Engine.Luup_VariableGet(DeviceId, ServiceId, "Configured"))));
+            this._mConfigured = FromLuupBoolean(Engine.Luup_VariableGet(DeviceId, ServiceId, "Configured"));
             return ((bool)(this._mConfigured));
         }
 
@@ -67,13 +67,13 @@ namespace Selrovo.Generated.ServiceFiles
         {
             get
             {
-                return ((bool)(this._mPollingEnabled ?? this.GetPollingEnabled()));
+                return this._mPollingEnabled ?? this.GetPollingEnabled();
             }
         }
 
         public bool GetPollingEnabled()
         {
-            this._mPollingEnabled = ((bool)(FromLuupBoolean(Engine.Luup_VariableGet(DeviceId, ServiceId, "PollingEnabled"))));
+            this._mPollingEnabled = FromLuupBoolean(Engine.Luup_VariableGet(DeviceId, ServiceId, "PollingEnabled"));
             return ((bool)(this._mPollingEnabled));
         }
 
@@ -85,7 +85,7 @@ namespace Selrovo.Generated.ServiceFiles
         {
             get
             {
-                return ((ushort)(this._mPollMinDelay ?? this.GetPollMinDelay()));
+                return this._mPollMinDelay ?? this.GetPollMinDelay();
             }
         }
 
@@ -111,7 +111,7 @@ namespace Selrovo.Generated.ServiceFiles
         /// </summary>
         public ushort GetPollMinDelay()
         {
-            this._mPollMinDelay = ((ushort)(FromLuupUInt16(Engine.Luup_VariableGet(DeviceId, ServiceId, "PollMinDelay"))));
+            this._mPollMinDelay = FromLuupUInt16(Engine.Luup_VariableGet(DeviceId, ServiceId, "PollMinDelay"));
             return ((ushort)(this._mPollMinDelay));
         }
 
@@ -133,13 +133,13 @@ namespace Selrovo.Generated.ServiceFiles
         {
             get
             {
-                return ((sbyte)(this._mBatteryLevel ?? this.GetBatteryLevel()));
+                return this._mBatteryLevel ?? this.GetBatteryLevel();
             }
         }
 
         public sbyte GetBatteryLevel()
         {
-            this._mBatteryLevel = ((sbyte)(FromLuupSByte(Engine.Luup_VariableGet(DeviceId, ServiceId, "BatteryLevel"))));
+            this._mBatteryLevel = FromLuupSByte(Engine.Luup_VariableGet(DeviceId, ServiceId, "BatteryLevel"));
             return ((sbyte)(this._mBatteryLevel));
         }
 
@@ -303,8 +303,8 @@ namespace Selrovo.Generated.ServiceFiles
         public void SetPollFrequency(bool pollingEnabled, ushort pollMinDelay)
         {
             Engine.Luup_CallAction(DeviceId, ServiceId, "SetPollFrequency", new string[] {
-                    string.Format("PollingEnabled={0}", ToLuup(((bool)(pollingEnabled)))),
-                    string.Format("PollMinDelay={0}", ToLuup(((ushort)(pollMinDelay))))
+                    string.Format("PollingEnabled={0}", ToLuup(pollingEnabled)),
+                    string.Format("PollMinDelay={0}", ToLuup(pollMinDelay))
                 });
         }
 
@@ -316,49 +316,49 @@ namespace Selrovo.Generated.ServiceFiles
             switch (name)
             {
                 case "AutoConfigure":
-                    _mAutoConfigure = ((string)(FromLuupString(value)));
+                    _mAutoConfigure = FromLuupString(value);
                     return true;
                 case "BatteryLevel":
-                    _mBatteryLevel = ((sbyte)(FromLuupSByte(value)));
+                    _mBatteryLevel = FromLuupSByte(value);
                     return true;
                 case "CommFailure":
-                    _mCommFailure = ((bool)(FromLuupBoolean(value)));
+                    _mCommFailure = FromLuupBoolean(value);
                     return true;
                 case "Configured":
-                    _mConfigured = ((bool)(FromLuupBoolean(value)));
+                    _mConfigured = FromLuupBoolean(value);
                     return true;
                 case "FirstConfigured":
-                    _mFirstConfigured = ((string)(FromLuupString(value)));
+                    _mFirstConfigured = FromLuupString(value);
                     return true;
                 case "ID":
-                    _mID = ((string)(FromLuupString(value)));
+                    _mID = FromLuupString(value);
                     return true;
                 case "IgnoreRoom":
-                    _mIgnoreRoom = ((string)(FromLuupString(value)));
+                    _mIgnoreRoom = FromLuupString(value);
                     return true;
                 case "IODevice":
-                    _mIODevice = ((string)(FromLuupString(value)));
+                    _mIODevice = FromLuupString(value);
                     return true;
                 case "IOPort":
-                    _mIOPort = ((string)(FromLuupString(value)));
+                    _mIOPort = FromLuupString(value);
                     return true;
                 case "LastTimeOffset":
-                    _mLastTimeOffset = ((string)(FromLuupString(value)));
+                    _mLastTimeOffset = FromLuupString(value);
                     return true;
                 case "LastUpdate":
-                    _mLastUpdate = ((string)(FromLuupString(value)));
+                    _mLastUpdate = FromLuupString(value);
                     return true;
                 case "PollingEnabled":
-                    _mPollingEnabled = ((bool)(FromLuupBoolean(value)));
+                    _mPollingEnabled = FromLuupBoolean(value);
                     return true;
                 case "PollMinDelay":
-                    _mPollMinDelay = ((ushort)(FromLuupUInt16(value)));
+                    _mPollMinDelay = FromLuupUInt16(value);
                     return true;
                 case "Protocol":
-                    _mProtocol = ((string)(FromLuupString(value)));
+                    _mProtocol = FromLuupString(value);
                     return true;
                 case "sl_Alarm":
-                    _msl_Alarm = ((string)(FromLuupString(value)));
+                    _msl_Alarm = FromLuupString(value);
                     return true;
             }
             return false;

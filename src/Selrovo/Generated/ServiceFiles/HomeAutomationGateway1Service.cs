@@ -78,7 +78,7 @@ namespace Selrovo.Generated.ServiceFiles
 
         public uint GetDeviceNum()
         {
-            this._mDeviceNum = ((uint)(FromLuupUInt32(Engine.Luup_VariableGet(DeviceId, ServiceId, "DeviceNum"))));
+            this._mDeviceNum = FromLuupUInt32(Engine.Luup_VariableGet(DeviceId, ServiceId, "DeviceNum"));
             return this._mDeviceNum.Value;
         }
 
@@ -92,7 +92,7 @@ namespace Selrovo.Generated.ServiceFiles
 
         public uint GetDataVersion()
         {
-            this._mDataVersion = ((uint)(FromLuupUInt32(Engine.Luup_VariableGet(DeviceId, ServiceId, "DataVersion"))));
+            this._mDataVersion = FromLuupUInt32(Engine.Luup_VariableGet(DeviceId, ServiceId, "DataVersion"));
             return this._mDataVersion.Value;
         }
 
@@ -134,7 +134,7 @@ namespace Selrovo.Generated.ServiceFiles
 
         public uint GetDataVersionUserData()
         {
-            this._mDataVersionUserData = ((uint)(FromLuupUInt32(Engine.Luup_VariableGet(DeviceId, ServiceId, "DataVersionUserData"))));
+            this._mDataVersionUserData = FromLuupUInt32(Engine.Luup_VariableGet(DeviceId, ServiceId, "DataVersionUserData"));
             return this._mDataVersionUserData.Value;
         }
 
@@ -148,7 +148,7 @@ namespace Selrovo.Generated.ServiceFiles
 
         public uint GetDataVersionStatus()
         {
-            this._mDataVersionStatus = ((uint)(FromLuupUInt32(Engine.Luup_VariableGet(DeviceId, ServiceId, "DataVersionStatus"))));
+            this._mDataVersionStatus = FromLuupUInt32(Engine.Luup_VariableGet(DeviceId, ServiceId, "DataVersionStatus"));
             return this._mDataVersionStatus.Value;
         }
 
@@ -156,13 +156,13 @@ namespace Selrovo.Generated.ServiceFiles
         {
             get
             {
-                return ((bool)(this._mReload ?? this.GetReload()));
+                return this._mReload ?? this.GetReload();
             }
         }
 
         public bool GetReload()
         {
-            this._mReload = ((bool)(FromLuupBoolean(Engine.Luup_VariableGet(DeviceId, ServiceId, "Reload"))));
+            this._mReload = FromLuupBoolean(Engine.Luup_VariableGet(DeviceId, ServiceId, "Reload"));
             return ((bool)(this._mReload));
         }
 
@@ -186,7 +186,7 @@ namespace Selrovo.Generated.ServiceFiles
             }
             return FromLuupString(Engine.Luup_CallAction(DeviceId, ServiceId, "GetUserData", new string[] {
                     string.Format("DataFormat={0}", ToLuup(dataFormat)),
-                    string.Format("DataVersion={0}", ToLuup(((uint)(dataVersion))))
+                    string.Format("DataVersion={0}", ToLuup(dataVersion))
                 }));
         }
 
@@ -203,7 +203,7 @@ namespace Selrovo.Generated.ServiceFiles
             return FromLuupString(Engine.Luup_CallAction(DeviceId, ServiceId, "ModifyUserData", new string[] {
                     string.Format("inUserData={0}", ToLuup(inUserData)),
                     string.Format("DataFormat={0}", ToLuup(dataFormat)),
-                    string.Format("Reload={0}", ToLuup(((bool)(reload))))
+                    string.Format("Reload={0}", ToLuup(reload))
                 }));
         }
 
@@ -225,7 +225,7 @@ namespace Selrovo.Generated.ServiceFiles
                 throw new System.ArgumentNullException("value");
             }
             return FromLuupString(Engine.Luup_CallAction(DeviceId, ServiceId, "SetVariable", new string[] {
-                    string.Format("DeviceNum={0}", ToLuup(((uint)(deviceNum)))),
+                    string.Format("DeviceNum={0}", ToLuup(deviceNum)),
                     null == uDN ? "" : string.Format("UDN={0}", ToLuup(uDN)),
                     string.Format("Service={0}", ToLuup(service)),
                     string.Format("Variable={0}", ToLuup(variable)),
@@ -249,7 +249,7 @@ namespace Selrovo.Generated.ServiceFiles
             uDN = null;
             value = null;
             var response = System.Xml.Linq.XElement.Parse(Engine.Luup_CallAction(DeviceId, ServiceId, "GetVariable", new string[] {
-                    string.Format("DeviceNum={0}", ToLuup(((uint)(deviceNum)))),
+                    string.Format("DeviceNum={0}", ToLuup(deviceNum)),
                     string.Format("UDN={0}", ToLuup(uDN)),
                     string.Format("Service={0}", ToLuup(service)),
                     string.Format("Variable={0}", ToLuup(variable)),
@@ -289,7 +289,7 @@ namespace Selrovo.Generated.ServiceFiles
                 throw new System.ArgumentNullException("dataFormat");
             }
             return FromLuupString(Engine.Luup_CallAction(DeviceId, ServiceId, "GetActions", new string[] {
-                    string.Format("DeviceNum={0}", ToLuup(((uint)(deviceNum)))),
+                    string.Format("DeviceNum={0}", ToLuup(deviceNum)),
                     string.Format("UDN={0}", ToLuup(uDN)),
                     string.Format("DataFormat={0}", ToLuup(dataFormat))
                 }));
@@ -301,7 +301,7 @@ namespace Selrovo.Generated.ServiceFiles
         public void RunScene(uint sceneNum)
         {
             Engine.Luup_CallAction(DeviceId, ServiceId, "RunScene", new string[] {
-                    string.Format("SceneNum={0}", ToLuup(((uint)(sceneNum))))
+                    string.Format("SceneNum={0}", ToLuup(sceneNum))
                 });
         }
 
@@ -311,7 +311,7 @@ namespace Selrovo.Generated.ServiceFiles
         public void SceneOff(uint sceneNum)
         {
             Engine.Luup_CallAction(DeviceId, ServiceId, "SceneOff", new string[] {
-                    string.Format("SceneNum={0}", ToLuup(((uint)(sceneNum))))
+                    string.Format("SceneNum={0}", ToLuup(sceneNum))
                 });
         }
 
@@ -337,7 +337,7 @@ namespace Selrovo.Generated.ServiceFiles
                 throw new System.ArgumentNullException("deviceList");
             }
             Engine.Luup_CallAction(DeviceId, ServiceId, "ProcessChildDevices", new string[] {
-                    string.Format("DeviceNumParent={0}", ToLuup(((uint)(deviceNumParent)))),
+                    string.Format("DeviceNumParent={0}", ToLuup(deviceNumParent)),
                     string.Format("DeviceList={0}", ToLuup(deviceList))
                 });
         }
@@ -387,8 +387,8 @@ namespace Selrovo.Generated.ServiceFiles
                     string.Format("UpnpImplFilename={0}", ToLuup(upnpImplFilename)),
                     string.Format("IpAddress={0}", ToLuup(ipAddress)),
                     string.Format("MacAddress={0}", ToLuup(macAddress)),
-                    string.Format("DeviceNumParent={0}", ToLuup(((uint)(deviceNumParent)))),
-                    string.Format("RoomNum={0}", ToLuup(((uint)(roomNum)))),
+                    string.Format("DeviceNumParent={0}", ToLuup(deviceNumParent)),
+                    string.Format("RoomNum={0}", ToLuup(roomNum)),
                     string.Format("StateVariables={0}", ToLuup(stateVariables))
                 }));
         }
@@ -400,7 +400,7 @@ namespace Selrovo.Generated.ServiceFiles
                 throw new System.ArgumentNullException("uDN");
             }
             Engine.Luup_CallAction(DeviceId, ServiceId, "DeleteDevice", new string[] {
-                    string.Format("DeviceNum={0}", ToLuup(((uint)(deviceNum)))),
+                    string.Format("DeviceNum={0}", ToLuup(deviceNum)),
                     string.Format("UDN={0}", ToLuup(uDN))
                 });
         }
@@ -415,7 +415,7 @@ namespace Selrovo.Generated.ServiceFiles
                 throw new System.ArgumentNullException("stateVariables");
             }
             Engine.Luup_CallAction(DeviceId, ServiceId, "CreatePlugin", new string[] {
-                    string.Format("PluginNum={0}", ToLuup(((uint)(pluginNum)))),
+                    string.Format("PluginNum={0}", ToLuup(pluginNum)),
                     string.Format("StateVariables={0}", ToLuup(stateVariables))
                 });
         }
@@ -426,7 +426,7 @@ namespace Selrovo.Generated.ServiceFiles
         public void DeletePlugin(uint pluginNum)
         {
             Engine.Luup_CallAction(DeviceId, ServiceId, "DeletePlugin", new string[] {
-                    string.Format("PluginNum={0}", ToLuup(((uint)(pluginNum))))
+                    string.Format("PluginNum={0}", ToLuup(pluginNum))
                 });
         }
 
@@ -437,7 +437,7 @@ namespace Selrovo.Generated.ServiceFiles
                 throw new System.ArgumentNullException("stateVariables");
             }
             Engine.Luup_CallAction(DeviceId, ServiceId, "CreatePluginDevice", new string[] {
-                    string.Format("PluginNum={0}", ToLuup(((uint)(pluginNum)))),
+                    string.Format("PluginNum={0}", ToLuup(pluginNum)),
                     string.Format("StateVariables={0}", ToLuup(stateVariables))
                 });
         }
@@ -450,7 +450,7 @@ namespace Selrovo.Generated.ServiceFiles
             }
             return FromLuupUInt32(Engine.Luup_CallAction(DeviceId, ServiceId, "ImportUpnpDevice", new string[] {
                     string.Format("UDN={0}", ToLuup(uDN)),
-                    string.Format("RoomNum={0}", ToLuup(((uint)(roomNum))))
+                    string.Format("RoomNum={0}", ToLuup(roomNum))
                 }));
         }
 
@@ -478,31 +478,31 @@ namespace Selrovo.Generated.ServiceFiles
             switch (name)
             {
                 case "ActiveScenes":
-                    _mActiveScenes = ((string)(FromLuupString(value)));
+                    _mActiveScenes = FromLuupString(value);
                     return true;
                 case "DataFormat":
-                    _mDataFormat = ((string)(FromLuupString(value)));
+                    _mDataFormat = FromLuupString(value);
                     return true;
                 case "DataVersion":
-                    _mDataVersion = ((uint)(FromLuupUInt32(value)));
+                    _mDataVersion = FromLuupUInt32(value);
                     return true;
                 case "DataVersionStatus":
-                    _mDataVersionStatus = ((uint)(FromLuupUInt32(value)));
+                    _mDataVersionStatus = FromLuupUInt32(value);
                     return true;
                 case "DataVersionUserData":
-                    _mDataVersionUserData = ((uint)(FromLuupUInt32(value)));
+                    _mDataVersionUserData = FromLuupUInt32(value);
                     return true;
                 case "DeviceNum":
-                    _mDeviceNum = ((uint)(FromLuupUInt32(value)));
+                    _mDeviceNum = FromLuupUInt32(value);
                     return true;
                 case "Reload":
-                    _mReload = ((bool)(FromLuupBoolean(value)));
+                    _mReload = FromLuupBoolean(value);
                     return true;
                 case "UDN":
-                    _mUDN = ((string)(FromLuupString(value)));
+                    _mUDN = FromLuupString(value);
                     return true;
                 case "UserData":
-                    _mUserData = ((string)(FromLuupString(value)));
+                    _mUserData = FromLuupString(value);
                     return true;
             }
             return false;
