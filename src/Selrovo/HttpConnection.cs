@@ -24,9 +24,7 @@ namespace Selrovo
                     if (task.IsFaulted)
                         throw new SelrovoConnectionException("HttpGetString failed!", task.Exception);
 
-					var s = task.Result;
-
-					switch (s)
+					switch (task.Result)
 					{
 						case "error: no device/service/action":
 							throw new SelrovoConnectionException("error: no device/service/action");

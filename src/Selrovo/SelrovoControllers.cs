@@ -29,8 +29,7 @@ namespace Selrovo
 
 				if ((filterWithUsername) && (items[2] != Username)) continue;
 
-                var minfo = new SelrovoControllerInfo(items[0], items[1], items[2], items[3], items[4]);
-                _selrovoControllers.Add(minfo);
+                _selrovoControllers.Add(new SelrovoControllerInfo(items[0], items[1], items[2], items[3], items[4]));
 			}
 		}
 

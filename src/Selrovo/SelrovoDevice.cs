@@ -33,7 +33,7 @@ namespace Selrovo {
             return false;
         }
 
-        public SelrovoDevice(SelrovoEngine engine, UInt32 id) : this(engine, id, null, (SelrovoRoom)null) {
+        public SelrovoDevice(SelrovoEngine engine, UInt32 id) : this(engine, id, null, null) {
         }
 
         public SelrovoDevice(SelrovoEngine engine, UInt32 id, string name, SelrovoRoom room) : this(engine, id, name, null, null, room) {

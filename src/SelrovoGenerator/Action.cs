@@ -147,7 +147,7 @@ namespace SelrovoGenerator
             if (hasArguments)
             {
                 // Check for empty values
-                foreach (ActionArgument argument in InArguments.Cast<ActionArgument>().Where(argument =>
+                foreach (ActionArgument argument in InArguments.Where(argument =>
                     argument.DataType.IsString &&
                     !argument.Optional))
                 {

@@ -167,14 +167,12 @@ namespace SelrovoGenerator
 
             foreach (var filename in Directory.EnumerateFiles(_outputFolder.Name, "D_*.Xml", new EnumerationOptions { MatchCasing = MatchCasing.CaseInsensitive }))
             {
-                var file = filename;
-                LoadFile(Path.GetFileName(file));
+                LoadFile(Path.GetFileName(filename));
             }
 
             foreach (var filename in Directory.EnumerateFiles(_outputFolder.Name, "S_*.Xml", new EnumerationOptions { MatchCasing = MatchCasing.CaseInsensitive }))
             {
-                var file = filename;
-                LoadFile(Path.GetFileName(file));
+                LoadFile(Path.GetFileName(filename));
             }
 
             DownloadFilesFromUserData();

@@ -35,7 +35,6 @@ namespace SelrovoGenerator
         {
             return xElement.Descendants()
                 .Where(node => string.Equals(node.Name.LocalName, nodeName, System.StringComparison.CurrentCultureIgnoreCase))
-                .Select(node => node)
                 .FirstOrDefault();
         }
 

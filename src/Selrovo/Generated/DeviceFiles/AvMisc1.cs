@@ -61,7 +61,7 @@ namespace Selrovo.Generated.DeviceFiles
         }
 
         public AvMisc1(SelrovoEngine engine, uint deviceId) :
-            base(engine, deviceId, null, (SelrovoRoom)null)
+            base(engine, deviceId, null, null)
         {
             InitializeInheritedServices(engine, deviceId);
         }

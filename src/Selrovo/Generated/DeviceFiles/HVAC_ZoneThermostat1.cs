@@ -70,7 +70,7 @@ namespace Selrovo.Generated.DeviceFiles
         }
 
         public HVAC_ZoneThermostat1(SelrovoEngine engine, uint deviceId) :
-            base(engine, deviceId, null, (SelrovoRoom)null)
+            base(engine, deviceId, null, null)
         {
             InitializeInheritedServices(engine, deviceId);
         }

@@ -50,7 +50,7 @@ namespace Selrovo.Generated.DeviceFiles
         }
 
         public Heater1(SelrovoEngine engine, uint deviceId) :
-            base(engine, deviceId, null, (SelrovoRoom)null)
+            base(engine, deviceId, null, null)
         {
             InitializeInheritedServices(engine, deviceId);
         }

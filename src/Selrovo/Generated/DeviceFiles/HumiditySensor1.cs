@@ -35,7 +35,7 @@ namespace Selrovo.Generated.DeviceFiles
         }
 
         public HumiditySensor1(SelrovoEngine engine, uint deviceId) :
-            base(engine, deviceId, null, (SelrovoRoom)null)
+            base(engine, deviceId, null, null)
         {
             InitializeInheritedServices(engine, deviceId);
         }

@@ -34,7 +34,7 @@ namespace Selrovo.Generated.DeviceFiles
         }
 
         public IrDevice1(SelrovoEngine engine, uint deviceId) :
-            base(engine, deviceId, null, (SelrovoRoom)null)
+            base(engine, deviceId, null, null)
         {
             InitializeInheritedServices(engine, deviceId);
         }

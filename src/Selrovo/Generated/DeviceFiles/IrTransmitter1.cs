@@ -28,7 +28,7 @@ namespace Selrovo.Generated.DeviceFiles
         }
 
         public IrTransmitter1(SelrovoEngine engine, uint deviceId) :
-            base(engine, deviceId, null, (SelrovoRoom)null)
+            base(engine, deviceId, null, null)
         {
             InitializeInheritedServices(engine, deviceId);
         }

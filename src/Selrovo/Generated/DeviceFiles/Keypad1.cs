@@ -36,7 +36,7 @@ namespace Selrovo.Generated.DeviceFiles
         }
 
         public Keypad1(SelrovoEngine engine, uint deviceId) :
-            base(engine, deviceId, null, (SelrovoRoom)null)
+            base(engine, deviceId, null, null)
         {
             InitializeInheritedServices(engine, deviceId);
         }
