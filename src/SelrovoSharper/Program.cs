@@ -18,10 +18,10 @@ namespace SelrovoSharper
         private static void Main()
         {
             String fileFolder = GetAppSetting(true, "folder");
-            String filesToRebase = GetAppSetting(false, "files");
+            String listOfFiles = GetAppSetting(false, "files");
             String http = GetAppSetting(false, "http");
 
-            SelrovoFiles.LoadFiles(fileFolder, http, filesToRebase);
+            SelrovoFiles.LoadFiles(fileFolder, http, listOfFiles);
             SelrovoFiles.GenerateFiles();
         }
     }
