@@ -24,7 +24,7 @@ namespace SelrovoGenerator
         {
             var direction = xNode.GetValue("direction");
             if (direction != "out" && direction != "in")
-                throw new ArgumentException("Unexpected value : Direction [{0}]", direction);
+                throw new ArgumentException(string.Format("Unexpected value : Direction [{0}]", direction));
             IsOutParameter = direction == "out";
 
             Optional = (xNode.GetValue("optional") != null);

@@ -179,7 +179,7 @@ namespace SelrovoGenerator
             : base(xNode.GetValue("name"))
         {
             var sendEventsAttributeAsStr = xNode.Attributes("sendEvents");
-            if (sendEventsAttributeAsStr == string.Empty)
+            if (string.IsNullOrEmpty(sendEventsAttributeAsStr))
             {
                 sendEventsAttributeAsStr = xNode.GetValue("sendEventsAttribute");
             }

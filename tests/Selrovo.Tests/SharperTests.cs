@@ -151,6 +151,11 @@ namespace Selrovo.Tests
 
             var nowhere = Path.Combine(_folder, "nowhere");
             Assert.Contains(string.Format("Directory [{0}] does not exist!", nowhere), RunSharper(false, "folder", nowhere));
+
+            // A service file whose argument is neither in nor out: the message names the value.
+            File.WriteAllText(Path.Combine(_folder, "S_Bad1.xml"),
+                "<scpd><actionList><action><name>Go</name><argumentList><argument><name>Speed</name><direction>inout</direction></argument></argumentList></action></actionList></scpd>");
+            Assert.Contains("Unexpected value : Direction [inout]", RunSharper(false, "folder", _folder));
         }
 
         [Fact]
